@@ -4,7 +4,7 @@ public class GameManager : MonoBehaviour {
 
 	//Cameras
 	public Camera mainCam;
-	public CarCamera smoothFollow;
+	public SmoothFollow smoothFollow;
 	public CamManager camManager;
 	public MouseOrbit mouseOrbit;
 
