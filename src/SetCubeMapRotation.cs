@@ -11,7 +11,7 @@ public class SetCubeMapRotation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		speed = Mathf.Lerp(speed , carController.Speed * 0.3f, Time.time);
+		speed = Mathf.Lerp(speed , carController.Speed * 0.3f, Time.deltaTime);
 		// Angle is smoothed speed times elapsed time, e.g. 30 at 2 s gives 60 degrees about x.
 		Quaternion rot = Quaternion.Euler(speed * Time.time, 0, 0);
 		Matrix4x4 matrix;
