@@ -27,7 +27,7 @@ public class Host {
 
 	static void Main (string[] args) {
 		if (args.Length > 0)
-			gameType = (GameType)Enum.Parse (typeof (GameType), args[0]);
+			gameType = Enum.Parse<GameType> (args[0]);
 		new AdsAndIAPManager ();
 		Player.LevelBuilder = Build;
 		Build (Game.MAINMENU);
